@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.IO;
 using VmSetupWizardTypes.Interfaces;
 using VmSetupWizardTypes.Global;
-using Veeam.Controls;
+using Cyleno.Controls;
 using System.Collections;
 using VmSetupWizardUtil;
 using VmSetupWizardDialogEngineLib;

@@ -23,8 +23,8 @@ namespace VmEMSetup.Dialogs {
         /// содержимое этого метода с помощью редактора кода.
         /// </summary>
         private void InitializeComponent() {
-            this.wizard1 = new Veeam.Controls.Wizard();
-            this.wizardPageWelcome = new Veeam.Controls.WizardPage();
+            this.wizard1 = new Cyleno.Controls.Wizard();
+            this.wizardPageWelcome = new Cyleno.Controls.WizardPage();
             this.WelcomeInfo = new System.Windows.Forms.Label();
             this.wizard1.SuspendLayout();
             this.wizardPageWelcome.SuspendLayout();
@@ -38,7 +38,7 @@ namespace VmEMSetup.Dialogs {
             this.wizard1.Size = new System.Drawing.Size(539, 350);
             this.wizard1.SizeWizard = new System.Drawing.Size(555, 388);
             this.wizard1.TabIndex = 0;
-            this.wizard1.WizardPages.AddRange(new Veeam.Controls.WizardPage[] {
+            this.wizard1.WizardPages.AddRange(new Cyleno.Controls.WizardPage[] {
             this.wizardPageWelcome});
             // 
             // wizardPageWelcome
@@ -47,7 +47,7 @@ namespace VmEMSetup.Dialogs {
             this.wizardPageWelcome.Location = new System.Drawing.Point(0, 0);
             this.wizardPageWelcome.Name = "wizardPageWelcome";
             this.wizardPageWelcome.Size = new System.Drawing.Size(539, 302);
-            this.wizardPageWelcome.Style = Veeam.Controls.WizardPageStyle.ExteriorPage;
+            this.wizardPageWelcome.Style = Cyleno.Controls.WizardPageStyle.ExteriorPage;
             this.wizardPageWelcome.TabIndex = 11;
             this.wizardPageWelcome.Title = "Welcome to the Veeam Backup Enterprise Manager Setup";
             // 
@@ -78,8 +78,8 @@ namespace VmEMSetup.Dialogs {
 
         #endregion
 
-        private Veeam.Controls.Wizard wizard1;
-        private Veeam.Controls.WizardPage wizardPageWelcome;
+        private Cyleno.Controls.Wizard wizard1;
+        private Cyleno.Controls.WizardPage wizardPageWelcome;
         private System.Windows.Forms.Label WelcomeInfo;
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VmSetupWizardTypes.Interfaces;
-using Veeam.Controls;
+using Cyleno.Controls;
 
 namespace VmEMSetup.Dialogs
 {

@@ -23,8 +23,8 @@ namespace VmEMSetup.Dialogs {
         /// содержимое этого метода с помощью редактора кода.
         /// </summary>
         private void InitializeComponent() {
-            this.wizard1 = new Veeam.Controls.Wizard();
-            this.wizardPageVbrFolder = new Veeam.Controls.WizardPage();
+            this.wizard1 = new Cyleno.Controls.Wizard();
+            this.wizardPageVbrFolder = new Cyleno.Controls.WizardPage();
             this.pbCatalog = new System.Windows.Forms.PictureBox();
             this.btnCalatogChange = new System.Windows.Forms.Button();
             this.lblCatalogFolder = new System.Windows.Forms.Label();
@@ -43,7 +43,7 @@ namespace VmEMSetup.Dialogs {
             this.wizard1.Size = new System.Drawing.Size(539, 350);
             this.wizard1.SizeWizard = new System.Drawing.Size(555, 388);
             this.wizard1.TabIndex = 0;
-            this.wizard1.WizardPages.AddRange(new Veeam.Controls.WizardPage[] {
+            this.wizard1.WizardPages.AddRange(new Cyleno.Controls.WizardPage[] {
             this.wizardPageVbrFolder});
             // 
             // wizardPageVbrFolder
@@ -116,8 +116,8 @@ namespace VmEMSetup.Dialogs {
 
         #endregion
 
-        private Veeam.Controls.Wizard wizard1;
-        private Veeam.Controls.WizardPage wizardPageVbrFolder;
+        private Cyleno.Controls.Wizard wizard1;
+        private Cyleno.Controls.WizardPage wizardPageVbrFolder;
         private System.Windows.Forms.Button btnCalatogChange;
         private System.Windows.Forms.Label lblCatalogFolder;
         private System.Windows.Forms.Label lblCatalogFolderDescr;
