@@ -34,6 +34,7 @@ namespace Cyleno.Controls
         private string m_strTitle = string.Empty;
         private string m_strDescription = string.Empty;
         private WizardPageStyle m_style = WizardPageStyle.Standard;
+        private SizeF m_sizeScale = new SizeF(1F, 1F);
 
         public WizardPage()
         {
@@ -63,26 +64,35 @@ namespace Cyleno.Controls
             }
         }
 
+        // The header band and the side image area scale with the page's controls.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            m_sizeScale = new SizeF(m_sizeScale.Width * factor.Width, m_sizeScale.Height * factor.Height);
+            base.ScaleControl(factor, specified);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            e.Graphics.ScaleTransform(m_sizeScale.Width, m_sizeScale.Height);
+            float fWidth = Width / m_sizeScale.Width;
             if (m_style == WizardPageStyle.Standard)
             {
-                e.Graphics.FillRectangle(SystemBrushes.Window, 0, 0, Width, HeaderHeight);
-                e.Graphics.DrawLine(SystemPens.ControlDark, 0, HeaderHeight, Width, HeaderHeight);
+                e.Graphics.FillRectangle(SystemBrushes.Window, 0, 0, fWidth, HeaderHeight);
+                e.Graphics.DrawLine(SystemPens.ControlDark, 0, HeaderHeight, fWidth, HeaderHeight);
                 using (Font fontTitle = new Font(Font, FontStyle.Bold))
                 {
                     e.Graphics.DrawString(m_strTitle, fontTitle, SystemBrushes.WindowText, 12, 10);
                 }
                 e.Graphics.DrawString(m_strDescription, Font, SystemBrushes.WindowText,
-                                      new RectangleF(24, 30, Width - 100, HeaderHeight - 30));
+                                      new RectangleF(24, 30, fWidth - 100, HeaderHeight - 30));
             }
             else
             {
                 using (Font fontTitle = new Font(Font.FontFamily, 14F, FontStyle.Bold))
                 {
                     e.Graphics.DrawString(m_strTitle, fontTitle, SystemBrushes.WindowText,
-                                          new RectangleF(SideImageWidth + 8, 12, Width - SideImageWidth - 16, 100));
+                                          new RectangleF(SideImageWidth + 8, 12, fWidth - SideImageWidth - 16, 100));
                 }
             }
         }
