@@ -101,12 +101,13 @@ namespace VmEMSetup.Tests
                 timer.Interval = 50;
                 timer.Tick += delegate
                 {
-                    // A window is handled on the tick after it shows, once its modal loop runs.
+                    // A window is handled on the tick after it shows, once its modal loop runs; a dialog shown again
+                    // may be the same window.
                     Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Visible && !setSeen.Contains(form));
                     if (modal != null && modal == pending && nHandled < arrHandlers.Length)
                     {
-                        setSeen.Add(modal);
                         arrHandlers[nHandled++](modal);
+                        modal = null;
                     }
                     pending = modal;
                 };
