@@ -28,7 +28,7 @@ namespace Cyleno.Controls
 
     public class WizardPage : Panel
     {
-        public const int HeaderHeight = 64;
+        private const int HeaderHeight = 64;
         public const int SideImageWidth = 164;
 
         private string m_strTitle = string.Empty;
