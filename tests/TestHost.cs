@@ -26,7 +26,7 @@ namespace VmEMSetup.Tests
         }
 
         public TestHost()
-            : this(new VmSetupConfiguration(true, true))
+            : this(Mode(""))
         {
         }
 
