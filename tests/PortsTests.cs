@@ -13,6 +13,8 @@ namespace VmEMSetup.Tests
 {
     public class PortsTests
     {
+        private static readonly string s_strStore = "/usr/share/.mono/certs/MY";
+
         private static readonly string[] s_arrPortBoxes = { "tbEMSrvPort", "tbEMHttpPort", "tbEMHttpsPort", "tbRestAPIHttpPort", "tbRestAPIHttpsPort", "tbCatalogPort" };
 
         [Fact]
@@ -61,34 +63,38 @@ namespace VmEMSetup.Tests
         }
 
         [Fact]
-        public void AChosenCertificateGivesItsHashAndNameAndShowsItsDetails()
+        public void StoreCertificatesAreListedByCommonNameAndAChosenOneGivesItsHashAndNameAndShowsItsDetails()
         {
-            string strStoreFile = "/usr/share/.mono/certs/MY/CylenoTest.cer";
-            string strTestFile = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "data", "CylenoTest.cer");
-            X509Certificate2 certificate = new X509Certificate2(strTestFile);
-            File.Copy(strTestFile, strStoreFile, true);
+            string[] arrFiles = { "CylenoTest.cer", "NoSubject.cer" };
+            X509Certificate2[] arrCertificates = arrFiles.Select(strFile => new X509Certificate2(TestFile(strFile))).ToArray();
+            foreach (string strFile in arrFiles)
+                File.Copy(TestFile(strFile), Path.Combine(s_strStore, strFile), true);
             try
             {
                 using (TestHost host = new TestHost())
                 {
                     VmEMDialog_AddConfig dialog = host.Show<VmEMDialog_AddConfig>();
                     ComboBox cmbCertificate = TestHost.Find<ComboBox>(dialog, "cmbSSLCertificate");
-                    Assert.Equal(new[] { "Generate new", "Cyleno Test, Exp: " + certificate.GetExpirationDateString().Split(' ')[0] },
-                                 cmbCertificate.Items.Cast<string>());
+                    string strLabel = "Cyleno Test, Exp: " + arrCertificates[0].GetExpirationDateString().Split(' ')[0];
+                    Assert.Equal("Generate new", cmbCertificate.Items[0]);
+                    Assert.Equal(new[] { strLabel, ", Exp: " + arrCertificates[1].GetExpirationDateString().Split(' ')[0] }.OrderBy(strItem => strItem),
+                                 cmbCertificate.Items.Cast<string>().Skip(1).OrderBy(strItem => strItem));
 
-                    cmbCertificate.SelectedIndex = 1;
+                    int nIndex = cmbCertificate.Items.IndexOf(strLabel);
+                    cmbCertificate.SelectedIndex = nIndex;
                     Assert.False(TestHost.Find<Label>(dialog, "lblSSLGenerated").Visible);
-                    Assert.Contains(certificate.Thumbprint, TestHost.MessageOf(() => TestHost.Find<Button>(dialog, "btnViewCert").PerformClick()));
+                    Assert.Contains(arrCertificates[0].Thumbprint, TestHost.MessageOf(() => TestHost.Find<Button>(dialog, "btnViewCert").PerformClick()));
 
-                    dialog.SetDialogData(new List<object> { "19394", "19080", "19443", "19399", "19398", "19393", 1 });
+                    dialog.SetDialogData(new List<object> { "19394", "19080", "19443", "19399", "19398", "19393", nIndex });
                     Assert.True(dialog.IsDialogPropertiesValid());
-                    Assert.Equal(certificate.GetCertHashString(), VmPropertyHandler.Get("WebSSLName"));
-                    Assert.Equal(cmbCertificate.Items[1], host.Param.SettingsHandler.Get("CertName"));
+                    Assert.Equal(arrCertificates[0].GetCertHashString(), VmPropertyHandler.Get("WebSSLName"));
+                    Assert.Equal(strLabel, host.Param.SettingsHandler.Get("CertName"));
                 }
             }
             finally
             {
-                File.Delete(strStoreFile);
+                foreach (string strFile in arrFiles)
+                    File.Delete(Path.Combine(s_strStore, strFile));
             }
         }
 
@@ -123,6 +129,11 @@ namespace VmEMSetup.Tests
                     Assert.Equal("9000", tbPort.Text);
                 }
             }
+        }
+
+        private static string TestFile(string strFile)
+        {
+            return Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "data", strFile);
         }
     }
 }

@@ -49,7 +49,7 @@ namespace VmEMSetup.Tests
         }
 
         [Fact]
-        public void TheRegistrysInstancesAreListedAndAnUpgradeTakesItsServerFromThere()
+        public void TheRegistrysInstancesAreListedAndAnUpgradeTakesItsServerFromThereEvenWithAValueAbsent()
         {
             try
             {
@@ -83,6 +83,17 @@ namespace VmEMSetup.Tests
                         ((Button)browser.AcceptButton).PerformClick();
                     });
                     Assert.Equal(s_strMachine + "\\VEEAMSQL2008R2", cmbInstance.Text);
+                }
+
+                using (RegistryKey reportingKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Cyleno\Cyleno Backup Reporting"))
+                {
+                    reportingKey.DeleteValue("SqlInstanceName");
+                }
+                using (TestHost host = new TestHost(TestHost.Mode("upgrade")))
+                {
+                    VmEMDialog_Sql dialog = host.Show<VmEMDialog_Sql>();
+                    Assert.Equal(s_strMachine, TestHost.Find<ComboBox>(dialog, "cmbSQLInstance").Text);
+                    Assert.Equal("ReportingDb", TestHost.Find<TextBox>(dialog, "tbVBRDbName").Text);
                 }
             }
             finally

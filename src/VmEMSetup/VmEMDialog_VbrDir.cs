@@ -70,6 +70,7 @@ namespace VmEMSetup.Dialogs
                     bValidDir = false;
                 }
             }
+            folderBrowseDlg.Dispose();
         }
 
         #region ICustomDialog Members

@@ -207,7 +207,7 @@ namespace VmEMSetup.Dialogs
                 else
                 {
                 
-                    cmbSSLCertificate.Items.Add(cert.Subject.Split(new char[]{'='})[1] + ", Exp: " + cert.GetExpirationDateString().Split(new char[]{' '})[0]);
+                    cmbSSLCertificate.Items.Add(cert.GetNameInfo(X509NameType.SimpleName, false) + ", Exp: " + cert.GetExpirationDateString().Split(new char[]{' '})[0]);
                 }
             }
             if (cmbSSLCertificate.Items.Count > 0)

@@ -136,9 +136,9 @@ namespace VmEMSetup.Dialogs
                     RegistryKey VBServer = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Cyleno\Cyleno Backup Reporting\");
                     if (VBServer != null)
                     {
-                        string instanceName = VBServer.GetValue("SqlInstanceName").ToString();
-                        string serverName = VBServer.GetValue("SqlServerName").ToString();
-                        string dbName = VBServer.GetValue("SqlDatabaseName").ToString();
+                        string instanceName = VBServer.GetValue("SqlInstanceName", string.Empty).ToString();
+                        string serverName = VBServer.GetValue("SqlServerName", string.Empty).ToString();
+                        string dbName = VBServer.GetValue("SqlDatabaseName", string.Empty).ToString();
 
                         if (!(string.IsNullOrEmpty(instanceName) && string.IsNullOrEmpty(serverName)))
                         {
