@@ -47,7 +47,7 @@ namespace VmEMSetup.Tests
                 VmEMDialog_VbrDir dialog = host.Show<VmEMDialog_VbrDir>();
                 string strMessage = null;
 
-                TestHost.WithModals(() => TestHost.Find<Button>(dialog, "btnCalatogChange").PerformClick(),
+                TestHost.WithModals(() => TestHost.Find<Button>(dialog, "btnCatalogChange").PerformClick(),
                                     folderDialog => CloseFolderBrowser(folderDialog, @"\\server\share\catalog", DialogResult.OK),
                                     messageBox => { strMessage = TestHost.MessageText(messageBox); messageBox.Close(); },
                                     folderDialog => CloseFolderBrowser(folderDialog, null, DialogResult.Cancel));

@@ -26,7 +26,7 @@ namespace VmEMSetup.Dialogs {
             this.wizard1 = new Cyleno.Controls.Wizard();
             this.wizardPageVbrFolder = new Cyleno.Controls.WizardPage();
             this.pbCatalog = new System.Windows.Forms.PictureBox();
-            this.btnCalatogChange = new System.Windows.Forms.Button();
+            this.btnCatalogChange = new System.Windows.Forms.Button();
             this.lblCatalogFolder = new System.Windows.Forms.Label();
             this.lblCatalogFolderDescr = new System.Windows.Forms.Label();
             this.wizard1.SuspendLayout();
@@ -49,7 +49,7 @@ namespace VmEMSetup.Dialogs {
             // wizardPageVbrFolder
             // 
             this.wizardPageVbrFolder.Controls.Add(this.pbCatalog);
-            this.wizardPageVbrFolder.Controls.Add(this.btnCalatogChange);
+            this.wizardPageVbrFolder.Controls.Add(this.btnCatalogChange);
             this.wizardPageVbrFolder.Controls.Add(this.lblCatalogFolder);
             this.wizardPageVbrFolder.Controls.Add(this.lblCatalogFolderDescr);
             this.wizardPageVbrFolder.Description = "Specify root folder for guest file system catalog (persistent data).";
@@ -67,16 +67,16 @@ namespace VmEMSetup.Dialogs {
             this.pbCatalog.TabIndex = 6;
             this.pbCatalog.TabStop = false;
             // 
-            // btnCalatogChange
+            // btnCatalogChange
             // 
-            this.btnCalatogChange.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.btnCalatogChange.Location = new System.Drawing.Point(424, 102);
-            this.btnCalatogChange.Name = "btnCalatogChange";
-            this.btnCalatogChange.Size = new System.Drawing.Size(75, 23);
-            this.btnCalatogChange.TabIndex = 5;
-            this.btnCalatogChange.Text = "Br&owse...";
-            this.btnCalatogChange.UseVisualStyleBackColor = true;
-            this.btnCalatogChange.Click += new System.EventHandler(this.btnCalatogChange_Click);
+            this.btnCatalogChange.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.btnCatalogChange.Location = new System.Drawing.Point(424, 102);
+            this.btnCatalogChange.Name = "btnCatalogChange";
+            this.btnCatalogChange.Size = new System.Drawing.Size(75, 23);
+            this.btnCatalogChange.TabIndex = 5;
+            this.btnCatalogChange.Text = "Br&owse...";
+            this.btnCatalogChange.UseVisualStyleBackColor = true;
+            this.btnCatalogChange.Click += new System.EventHandler(this.btnCatalogChange_Click);
             // 
             // lblCatalogFolder
             // 
@@ -118,7 +118,7 @@ namespace VmEMSetup.Dialogs {
 
         private Cyleno.Controls.Wizard wizard1;
         private Cyleno.Controls.WizardPage wizardPageVbrFolder;
-        private System.Windows.Forms.Button btnCalatogChange;
+        private System.Windows.Forms.Button btnCatalogChange;
         private System.Windows.Forms.Label lblCatalogFolder;
         private System.Windows.Forms.Label lblCatalogFolderDescr;
         private System.Windows.Forms.PictureBox pbCatalog;

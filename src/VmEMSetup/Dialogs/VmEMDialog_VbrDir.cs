@@ -28,7 +28,7 @@ namespace VmEMSetup.Dialogs
                 VmPropertyHandler.Add("CatalogPath", lblCatalogFolder.Text); 
         }
 
-        private void btnCalatogChange_Click(object sender, EventArgs e)
+        private void btnCatalogChange_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowseDlg = new FolderBrowserDialog();
             folderBrowseDlg.Description = VmEMSetup.IDS_FOLDERBROWSEDIALOG_HEADER;
