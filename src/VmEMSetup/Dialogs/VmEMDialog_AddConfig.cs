@@ -39,7 +39,7 @@ namespace VmEMSetup.Dialogs
             m_lstPortTb.Add(tbCatalogPort);
 
             m_lstPortDescription = new List<string>();
-            using (VmMsiInstall emSetup = m_dialogEngineParam.PackageHandleProvider.GetInstallHandle(1))
+            using (VmMsiInstall emSetup = m_dialogEngineParam.PackageHandleProvider.GetInstallHandle((int)VmProducts.Enterprise))
             {
                 m_lstPortDescription.Add(emSetup.GetProperty("ProductName") + " service port");
             }
@@ -48,7 +48,7 @@ namespace VmEMSetup.Dialogs
             m_lstPortDescription.Add("Cyleno Backup Restful API service HTTP port");
             m_lstPortDescription.Add("Cyleno Backup Restful API service HTTPS port");
 
-            using (VmMsiInstall bkpSetup = m_dialogEngineParam.PackageHandleProvider.GetInstallHandle(0))
+            using (VmMsiInstall bkpSetup = m_dialogEngineParam.PackageHandleProvider.GetInstallHandle((int)VmProducts.Main))
             {
                 m_lstPortDescription.Add(bkpSetup.GetProperty("ProductName") + " service port");
             }
@@ -102,7 +102,7 @@ namespace VmEMSetup.Dialogs
                 if (m_lstPortTb[i].Visible)
                 {
                     string sCheckingErr = string.Empty;
-                    using (VmMsiInstall emSetup = m_dialogEngineParam.PackageHandleProvider.GetInstallHandle(1))
+                    using (VmMsiInstall emSetup = m_dialogEngineParam.PackageHandleProvider.GetInstallHandle((int)VmProducts.Enterprise))
                     {
                         emSetup.SetProperty("VM_CHECK_TCP_PORT", m_lstPortTb[i].Text);
                         emSetup.SetProperty("VM_CHECK_TCP_PORT_NAME", m_lstPortDescription[i]);

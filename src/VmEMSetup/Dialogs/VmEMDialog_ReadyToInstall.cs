@@ -101,7 +101,7 @@ namespace VmEMSetup.Dialogs
                 AddRecord("Service account", VmPropertyHandler.Get("WebServiceUser"));                
 
                 //em catalog service port
-                if (m_dialogEngineParam.SetupConfiguration[0])
+                if (m_dialogEngineParam.SetupConfiguration[(int)VmProducts.Main])
                     AddRecord("Catalog service port", VmPropertyHandler.Get("CatalogServicePort"));
 
                 //EM service port

@@ -169,7 +169,7 @@ namespace VmEMSetup.Dialogs
         public string GetCustomDialog(int nProductIndex)
         {
             string strResult = string.Empty;
-            if (nProductIndex == 1)
+            if (nProductIndex == (int)VmProducts.Enterprise)
                 strResult = "VBREM_SQLSettings";
 
             return strResult;

@@ -82,7 +82,7 @@ namespace VmEMSetup.Dialogs
 
         public bool IsDialogEnabled()
         {
-            return !m_dialogEngineParam.SetupConfiguration.Modify && !m_dialogEngineParam.SetupConfiguration.Repair && !m_dialogEngineParam.SetupConfiguration.Upgrade && m_dialogEngineParam.SetupConfiguration[0];
+            return !m_dialogEngineParam.SetupConfiguration.Modify && !m_dialogEngineParam.SetupConfiguration.Repair && !m_dialogEngineParam.SetupConfiguration.Upgrade && m_dialogEngineParam.SetupConfiguration[(int)VmProducts.Main];
         }
 
         public bool IsDialogPropertiesValid()
@@ -100,7 +100,7 @@ namespace VmEMSetup.Dialogs
             string strCustomDialog = String.Empty;
             switch (nProductIndex)
             {
-                case 0:
+                case (int)VmProducts.Main:
                     strCustomDialog = "VBRC_CatalogParams";
                     break;
             }
