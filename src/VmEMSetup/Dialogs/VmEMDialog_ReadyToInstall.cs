@@ -119,8 +119,6 @@ namespace VmEMSetup.Dialogs
                 //EM RestAPI web port (SSL)
                 AddRecord("RestAPI HTTPS port", VmPropertyHandler.Get("WebRestAPIHttpsPort"));
 
-                object objWebSSLName = VmPropertyHandler.Get("WebSSLName");
-
                 //certificate name
                 object objCertName = m_dialogEngineParam.SettingsHandler.Get("CertName");
                 if (objCertName != null)
